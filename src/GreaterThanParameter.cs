@@ -1,0 +1,46 @@
+using System;
+
+namespace TrackIt.Utility.Filter
+{
+  /// <summary>
+  /// Matches a property value strictly greater than Value.
+  /// </summary>
+  [Serializable]
+  public class GreaterThanParameter : FilterParameter
+  {
+    private object _value;
+
+    public object Value
+    {
+      get { return this._value; }
+      set { this._value = value; }
+    }
+
+    internal GreaterThanParameter(string propertyName, object value)
+    {
+      Type = ParameterType.GreaterThan;
+      PropertyName = propertyName;
+      Value = value;
+    }
+
+    #region FilterParameter members
+
+    public override bool Eval(object o)
+    {
+      // Both values must be IComparable and of compatible types. A null property value fails at
+      // CompareTo.
+      IComparable propVal = (IComparable)GetPropertyValue(o);
+      IComparable val = (IComparable)Value;
+
+      int compare = propVal.CompareTo(val);
+
+      return compare > 0;
+    }
+
+    public override string ToString()
+    {
+      return "GreaterThanParameter:" + base.ToString() + ":" + this.Value;
+    }
+    #endregion
+  }
+}
