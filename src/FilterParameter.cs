@@ -30,6 +30,8 @@ namespace TrackIt.Utility.Filter
     Or,
     OrGroup,
     Sql,
+    StartsWith,
+    InsensitiveStartsWith,
     None
   }
 

@@ -24,7 +24,7 @@ namespace TrackIt.Utility.Filter
 
     internal InsensitiveStartsWithParameter(string propertyName, string value)
     {
-      Type = ParameterType.InsensitiveLike;
+      Type = ParameterType.InsensitiveStartsWith;
       PropertyName = propertyName;
       Value = value;
     }

@@ -20,7 +20,7 @@ namespace TrackIt.Utility.Filter
 
     internal StartsWithParameter(string propertyName, string value)
     {
-      Type = ParameterType.InsensitiveLike;
+      Type = ParameterType.StartsWith;
       PropertyName = propertyName;
       Value = value;
     }

@@ -183,6 +183,13 @@ namespace TrackIt.Utility.Filter.Tests
       Assert.Equal(insensitive, Matches(Parameter.InsensitiveStartsWith("Name", "ab"), item));
     }
 
+    [Fact]
+    public void StartsWith_CarriesPrefixType_NotSubstringType()
+    {
+      Assert.Equal(ParameterType.StartsWith, Parameter.StartsWith("Name", "ab").Type);
+      Assert.Equal(ParameterType.InsensitiveStartsWith, Parameter.InsensitiveStartsWith("Name", "ab").Type);
+    }
+
     public static TheoryData<Func<string, string, FilterParameter>> TextFactories =
       new TheoryData<Func<string, string, FilterParameter>>
       {
