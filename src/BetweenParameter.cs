@@ -37,12 +37,12 @@ namespace TrackIt.Utility.Filter
     {
       // The property value and both bounds must implement IComparable and be mutually comparable.
       // A null property value fails at CompareTo.
-      IComparable val1 = (IComparable)GetPropertyValue(o);
+      IComparable propVal = (IComparable)GetPropertyValue(o);
       IComparable low = (IComparable)LowValue;
       IComparable high = (IComparable)HighValue;
 
       // If low is greater than high, nothing matches.
-      return (low.CompareTo(val1) <= 0 && val1.CompareTo(high) <= 0);
+      return (low.CompareTo(propVal) <= 0 && propVal.CompareTo(high) <= 0);
     }
 
     public override string ToString()
